@@ -57,7 +57,7 @@ namespace IxroRo
         }
         public bool IsInteractive
         {
-            get { return interactive = false; }
+            get { return interactive; }
             set
             {
                 interactive = value;
