@@ -18,7 +18,7 @@ namespace IxroRo
 
         void CompositionTarget_Rendering(object sender, EventArgs e)
         {
-
+            displayDepth();
         }
 
         /// Update rate indicator
