@@ -13,7 +13,11 @@ namespace IxroRo
         public CompressionsRealtime()
         {
             InitializeComponent();
-            System.Windows.Media.CompositionTarget.Rendering += CompositionTarget_Rendering;
+            // Check for depth standby on each rendered frame while the control is shown
+            Loaded += (sender, e) =>
+                System.Windows.Media.CompositionTarget.Rendering += CompositionTarget_Rendering;
+            Unloaded += (sender, e) =>
+                System.Windows.Media.CompositionTarget.Rendering -= CompositionTarget_Rendering;
         }
 
         void CompositionTarget_Rendering(object sender, EventArgs e)
