@@ -526,8 +526,8 @@ namespace IxroRo
         }
         private void showNormalSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransform = (ScaleTransform)this.Resources["LungTransform"];
             clearGraphics(AnimationType.NORMAL);
             clearOutlines();
@@ -558,44 +558,44 @@ namespace IxroRo
                 case 8:
                     Breath8.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 9:
                     Breath9.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 10:
                     Breath10.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 11:
                     Breath11.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 12:
                     Breath12.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 13:
                     Breath13.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 14:
                     Breath14.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 15:
                 case 16:
@@ -606,50 +606,50 @@ namespace IxroRo
                 case 34:
                     Breath14.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 0) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 0 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 0) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 0 / 7.0;
                     break;
                 case 35:
                     Breath14.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 36:
                     Breath13.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 37:
                     Breath12.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 38:
                     Breath11.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 39:
                     Breath10.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 40:
                     Breath9.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 41:
                     Breath8.Visibility = Visibility.Visible;
                     LungLeft.Visibility = LungRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungLeft.Opacity = LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 42:
                     Breath7.Visibility = Visibility.Visible;
@@ -869,8 +869,8 @@ namespace IxroRo
         }
         private void showIntubationSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransform = (ScaleTransform)this.Resources["LungTransform"];
             clearOutlines();
             Outline.Visibility = Visibility.Visible;
@@ -901,92 +901,92 @@ namespace IxroRo
                 case 8:
                     Breath8_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 9:
                     Breath9_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 10:
                     Breath10_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 11:
                     Breath11_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 12:
                     Breath12_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 13:
                     Breath13_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 14:
                     Breath14_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 15:
                     Breath14_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 0) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 0 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 0) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 0 / 7.0;
                     break;
                 case 35:
                     Breath14_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 36:
                     Breath13_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 37:
                     Breath12_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 38:
                     Breath11_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 39:
                     Breath10_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 40:
                     Breath9_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 41:
                     Breath8_Intubation.Visibility = Visibility.Visible;
                     LungRight.Visibility = Visibility.Visible;
-                    LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 42:
                     Breath7.Visibility = Visibility.Visible;
@@ -1036,8 +1036,8 @@ namespace IxroRo
 
         private void showPneumaLeftSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransform = (ScaleTransform)this.Resources["LungTransform"];
             clearOutlines();
             Outline_PneumaLeft.Visibility = Visibility.Visible;
@@ -1069,92 +1069,92 @@ namespace IxroRo
                 case 8:
                     Breath8_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 9:
                     Breath9_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 10:
                     Breath10_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 11:
                     Breath11_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 12:
                     Breath12_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 13:
                     Breath13_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 14:
                     Breath14_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 15:
                     Breath14_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 10) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 0 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 10) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 0 / 7.0;
                     break;
                 case 35:
                     Breath14_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 36:
                     Breath13_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 37:
                     Breath12_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 38:
                     Breath11_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 39:
                     Breath10_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 40:
                     Breath9_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 41:
                     Breath8_PneumaLeft.Visibility = Visibility.Visible;
                     LungRight.Visibility = PneumoLeft.Visibility = Visibility.Visible;
-                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungRight.Opacity = PneumoLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 42:
                     Breath7.Visibility = Visibility.Visible;
@@ -1203,8 +1203,8 @@ namespace IxroRo
         }
         private void showPneumaRightSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransform = (ScaleTransform)this.Resources["LungTransform"];
             clearOutlines();
             Outline_PneumaRight.Visibility = Visibility.Visible;
@@ -1236,92 +1236,92 @@ namespace IxroRo
                 case 8:
                     Breath8_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 9:
                     Breath9_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 10:
                     Breath10_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 11:
                     Breath11_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 12:
                     Breath12_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 13:
                     Breath13_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 14:
                     Breath14_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 15:
                     Breath14_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 10) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 0 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 10) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 0 / 7.0;
                     break;
                 case 35:
                     Breath14_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 36:
                     Breath13_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 37:
                     Breath12_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 38:
                     Breath11_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 39:
                     Breath10_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 40:
                     Breath9_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 41:
                     Breath8_PneumaRight.Visibility = Visibility.Visible;
                     LungLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    LungLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 42:
                     Breath7.Visibility = Visibility.Visible;
@@ -1370,8 +1370,8 @@ namespace IxroRo
         }
         private void showPneumaBothSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransform = (ScaleTransform)this.Resources["LungTransform"];
             clearOutlines();
             OutlinePneuma.Visibility = Visibility.Visible;
@@ -1403,92 +1403,92 @@ namespace IxroRo
                 case 8:
                     Breath8_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 9:
                     Breath9_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 10:
                     Breath10_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 11:
                     Breath11_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 12:
                     Breath12_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 13:
                     Breath13_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 14:
                     Breath14_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 15:
                     Breath14_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 10) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 0 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 10) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 0 / 7.0;
                     break;
                 case 35:
                     Breath14_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 13) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 1 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 13) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 1 / 7.0;
                     break;
                 case 36:
                     Breath13_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 2 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 2 / 7.0;
                     break;
                 case 37:
                     Breath12_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 3 / 7.0;
                     break;
                 case 38:
                     Breath11_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 4 / 7.0;
                     break;
                 case 39:
                     Breath10_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 5 / 7.0;
                     break;
                 case 40:
                     Breath9_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 6 / 7.0;
                     break;
                 case 41:
                     Breath8_Pneuma.Visibility = Visibility.Visible;
                     PneumoLeft.Visibility = PneumoRight.Visibility = Visibility.Visible;
-                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                    PneumoLeft.Opacity = PneumoRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                    scaleTransform.ScaleX = scaleTransform.ScaleY = 1 - scaleReduce * 7 / 7.0;
                     break;
                 case 42:
                     Breath7.Visibility = Visibility.Visible;
@@ -1713,8 +1713,8 @@ namespace IxroRo
 
         private void showResistanceSteps(int step)
         {
-            double scaleReduce = 0.9;
-            double opacityReduce = 0.5;
+            double opacityReduce = 0.9;
+            double scaleReduce = 0.5;
             ScaleTransform scaleTransformLeft = (ScaleTransform)LungLeft.RenderTransform;
             ScaleTransform scaleTransformRight = (ScaleTransform)LungRight.RenderTransform;
             clearOutlines();
@@ -1754,46 +1754,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 2:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 3:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 4:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 2:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 3:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 4:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                     }
                     break;
@@ -1804,46 +1804,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 2:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 3:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.7 / 7.0;
                             break;
                         case 4:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.9 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.9 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 2:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 3:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.7 / 7.0;
                             break;
                         case 4:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.9 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.9 / 7.0;
                             break;
                     }
                     break;
@@ -1854,46 +1854,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 2:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 3:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                         case 4:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.8 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.8 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 2:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 3:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                         case 4:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.8 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.8 / 7.0;
                             break;
                     }
                     break;
@@ -1904,46 +1904,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 2:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 3:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.1 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.1 / 7.0;
                             break;
                         case 4:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.6 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 2:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 3:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.1 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.1 / 7.0;
                             break;
                         case 4:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.6 / 7.0;
                             break;
                     }
                     break;
@@ -1954,46 +1954,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left5.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 2:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 3:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.8 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.8 / 7.0;
                             break;
                         case 4:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right5.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 2:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 3:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.8 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.8 / 7.0;
                             break;
                         case 4:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                     }
                     break;
@@ -2004,46 +2004,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left6.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 2:
                             Left5.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 14) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 4.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 14) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 4.5 / 7.0;
                             break;
                         case 3:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.4 / 7.0;
                             break;
                         case 4:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.2 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.2 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right6.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 2:
                             Right5.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 14) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 4.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 14) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 4.5 / 7.0;
                             break;
                         case 3:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.4 / 7.0;
                             break;
                         case 4:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.2 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.2 / 7.0;
                             break;
                     }
                     break;
@@ -2055,46 +2055,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left7.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 3 / 7.0;
                             break;
                         case 2:
                             Left6.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 3:
                             Left5.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 4:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right7.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 9) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 3 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 9) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 3 / 7.0;
                             break;
                         case 2:
                             Right6.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 3:
                             Right5.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 4:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                     }
                     break;
@@ -2106,46 +2106,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left6.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 2:
                             Left5.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 14) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 4.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 14) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 4.5 / 7.0;
                             break;
                         case 3:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.4 / 7.0;
                             break;
                         case 4:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.2 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.2 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right6.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 12) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 12) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 4 / 7.0;
                             break;
                         case 2:
                             Right5.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 14) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 4.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 14) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 4.5 / 7.0;
                             break;
                         case 3:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.4 / 7.0;
                             break;
                         case 4:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.2 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.2 / 7.0;
                             break;
                     }
                     break;
@@ -2156,46 +2156,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left5.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 2:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 3:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.8 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.8 / 7.0;
                             break;
                         case 4:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right5.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 15) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 15) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 2:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 16) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 16) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5 / 7.0;
                             break;
                         case 3:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.8 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.8 / 7.0;
                             break;
                         case 4:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                     }
                     break;
@@ -2206,46 +2206,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 2:
                             Left4.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 3:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.1 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.1 / 7.0;
                             break;
                         case 4:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.6 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 2:
                             Right4.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 17) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 5.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 17) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 5.5 / 7.0;
                             break;
                         case 3:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.1 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.1 / 7.0;
                             break;
                         case 4:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.6 / 7.0;
                             break;
                     }
                     break;
@@ -2256,46 +2256,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 2:
                             Left3.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 3:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                         case 4:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.8 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.8 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 2:
                             Right3.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6 / 7.0;
                             break;
                         case 3:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 18.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.4 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 18.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.4 / 7.0;
                             break;
                         case 4:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.8 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.8 / 7.0;
                             break;
                     }
                     break;
@@ -2306,46 +2306,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 2:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 3:
                             Left2.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.7 / 7.0;
                             break;
                         case 4:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 19.5) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 6.9 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 19.5) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 6.9 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 2:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.5 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.5 / 7.0;
                             break;
                         case 3:
                             Right2.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.7 / 7.0;
                             break;
                         case 4:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 19.5) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 6.9 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 19.5) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 6.9 / 7.0;
                             break;
                     }
                     break;
@@ -2356,46 +2356,46 @@ namespace IxroRo
                     {
                         case 1:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 2:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 3:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 4:
                             Left1.Visibility = Visibility.Visible;
-                            LungLeft.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungLeft.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformLeft.ScaleX = scaleTransformLeft.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                     }
                     switch (useResistanceRight)
                     {
                         case 1:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 2:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 3:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                         case 4:
                             Right1.Visibility = Visibility.Visible;
-                            LungRight.Opacity = (1.0 - (scaleReduce * 20) / 20.0);
-                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - opacityReduce * 7 / 7.0;
+                            LungRight.Opacity = (1.0 - (opacityReduce * 20) / 20.0);
+                            scaleTransformRight.ScaleX = scaleTransformRight.ScaleY = 1 - scaleReduce * 7 / 7.0;
                             break;
                     }
                     break;
