@@ -1715,14 +1715,12 @@ namespace IxroRo
         {
             double opacityReduce = 0.9;
             double scaleReduce = 0.5;
-            ScaleTransform scaleTransformLeft = (ScaleTransform)LungLeft.RenderTransform;
-            ScaleTransform scaleTransformRight = (ScaleTransform)LungRight.RenderTransform;
             clearOutlines();
             Outline.Visibility = Visibility.Visible;
             clearGraphics(AnimationType.RESISTANCE);
-            scaleTransformLeft = new ScaleTransform(0.5, 0.5);
+            ScaleTransform scaleTransformLeft = new ScaleTransform(0.5, 0.5);
             LungLeft.RenderTransform = scaleTransformLeft;
-            scaleTransformRight = new ScaleTransform(0.5, 0.5);
+            ScaleTransform scaleTransformRight = new ScaleTransform(0.5, 0.5);
             LungRight.RenderTransform = scaleTransformRight;
             switch (step)
             {
