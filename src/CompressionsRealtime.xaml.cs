@@ -50,7 +50,7 @@ namespace IxroRo
             DateTime now = DateTime.Now;
             TimeSpan totalSincelastDepth = now.Subtract(lastDepthTime);
 
-            if (totalSincelastDepth.TotalMilliseconds > 3000)
+            if (totalSincelastDepth.TotalMilliseconds > depthStandbyms)
             {
                 goToStandby();
                 return;
