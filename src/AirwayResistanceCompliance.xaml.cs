@@ -114,8 +114,8 @@ namespace IxroRo
             for (int i = 0; i < symptomsList.Count; i++)
             {
                 if (i == 0) // Capital first letter
-                    SymptomTextLast.Text += char.ToUpper(symptomsList[i].ToString()[0]).ToString() + symptomsList[i].ToString().Substring(1);
-                else if (i == symptomsList.Count - 1) // Last syptom
+                    SymptomTextLast.Text += char.ToUpper(symptomsList[i][0]).ToString() + symptomsList[i].Substring(1);
+                else if (i == symptomsList.Count - 1) // Last symptom
                     SymptomTextLast.Text += " and " + symptomsList[i];
                 else
                     SymptomTextLast.Text += ", " + symptomsList[i];
