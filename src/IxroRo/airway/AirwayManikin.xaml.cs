@@ -356,7 +356,7 @@ namespace IxroRo
             ComplicationIndicators.Visibility = this.IsMouseOver ? Visibility.Visible : Visibility.Hidden;
         }
 
-        public delegate void AirwayIssueChangeHandler(object handler, AirwayIssueEventArgs args);
+        public delegate void AirwayIssueChangeHandler(object sender, AirwayIssueEventArgs args);
         public event AirwayIssueChangeHandler AirwayIssueChange;
         protected void OnAirwayIssueChange(System.Windows.Shapes.Path changed)
         {
